@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using Common;
+
+namespace BusinessObjects
+{
+    [DataContract]
+    public class PermissionSetVO
+    {
+        public PermissionSetVO()
+        {
+
+        }
+
+        public PermissionSetVO(PermissionSetVO o)
+        {
+            this.id = o.ID;
+            this.dbVersion = o.DBVersion;
+
+            this.permissionVOs.Clear();
+            foreach (PermissionVO c in o.PermissionVOs)
+            {
+                this.permissionVOs.Add(c);
+            }
+        }
+
+        public override int GetHashCode()
+        {
+            return ID.GetHashCode();
+        }
+
+        public override bool Equals(object o)
+        {
+            if (o == null || GetType() != o.GetType())
+            {
+                return false;
+            }
+
+            if (!this.ID.Equals(((PermissionSetVO)o).ID))
+            {
+                return false;
+            }
+
+            return true;
+        }
+
+        #region propertyMembers
+
+         [DataMember]
+        public Guid ID
+        {
+            get { return this.id; }
+            set { this.id = value; }
+        }
+
+        [DataMember]
+        public Common.State State
+        {
+            get { return this.state; }
+            set { this.state = value; }
+        }
+
+        [DataMember]
+        public long DBVersion
+        {
+            get { return this.dbVersion; }
+            set { this.dbVersion = value; }
+        }
+
+        [DataMember]
+        public List<PermissionVO> PermissionVOs
+        {
+            get { return this.permissionVOs; }
+            set { this.permissionVOs = value; }
+        }
+
+        #endregion
+        #region privateMembers
+        private Guid id = new Guid();
+        private long dbVersion;
+        private Common.State state = Common.State.Active;
+        private List<PermissionVO> permissionVOs = new List<PermissionVO>();
+        #endregion
+
+    }
+}
