@@ -39,7 +39,7 @@ namespace BusinessObjects
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this.policyMetaDataVO.GetHashCode();
         }
 
         /// <summary>
