@@ -172,41 +172,98 @@ namespace Common
         Unspecified
     }
 
-    public enum ReasonId { Unspecified }
+    public enum ReasonId
+    {
+        Unspecified
+    }
 
-    public enum ReasonValueName { Unspecified }
+    public enum ReasonValueName
+    {
+        Unspecified
+    }
 
-    public enum ReasonStatus { Unspecified }
+    public enum ReasonStatus
+    {
+        Unspecified
+    }
 
-    public enum SeverityType { Unspecified }
+    public enum SeverityType
+    {
+        Unspecified
+    }
 
-    public enum TaskJob { Unspecified }
+    public enum TaskJob
+    {
+        Unspecified
+    }
 
-    public enum TaskType { Unspecified }
+    public enum TaskType
+    {
+        Unspecified
+    }
 
-    public enum PermissionType { Unspecified }
+    public enum PermissionType
+    {
+        Unspecified
+    }
 
-    public enum RemediationType { Unspecified }
+    public enum RemediationType
+    {
+        Unspecified
+    }
 
-    public enum TokenType { Unspecified }
+    public enum TokenType
+    {
+        Unspecified
+    }
 
-    public enum TokenUsageType { Unspecified }
+    public enum TokenUsageType
+    {
+        Unspecified
+    }
 
-    public enum DiscoveryTaskType { Unspecified }
+    public enum DiscoveryTaskType
+    {
+        Unspecified
+    }
 
-    public enum UIDeviceStatus { Unspecified }
+    public enum UIDeviceStatus
+    {
+        Unspecified
+    }
 
-    public enum UIDeviceStatusExtended { Unspecified }
+    public enum UIDeviceStatusExtended
+    {
+        Unspecified
+    }
 
-    public enum UIAssessmentStatus { Unspecified }
+    public enum UIAssessmentStatus
+    {
+        Unspecified
+    }
 
-    public enum CredentialType { Unspecified }
+    public enum CredentialType
+    {
+        Unspecified
+    }
 
-    public enum VendorType { Unspecified }
+    public enum VendorType
+    {
+        Unspecified
+    }
 
-    public enum UserRoleType { Unspecified }
+    public enum UserRoleType
+    {
+        Unspecified
+    }
 
-    public enum PreferenceName { Unspecified }
+    public enum PreferenceName
+    {
+        Unspecified
+    }
 
-    public enum PreferenceValue { Unspecified }
+    public enum PreferenceValue
+    {
+        Unspecified
+    }
 }
