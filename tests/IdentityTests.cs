@@ -19,7 +19,8 @@ namespace BusinessObjects.Tests
             Assert.False(device.Equals(null));
             Assert.Equal(deviceFilter, new QueryFilterDeviceVO { ID = id });
             Assert.Equal(deviceFilter.GetHashCode(), new QueryFilterDeviceVO { ID = id }.GetHashCode());
-            Assert.NotEqual<QueryFilterVO>(deviceFilter, new QueryFilterPolicyVO { ID = id });
+            Assert.False(deviceFilter.Equals(new QueryFilterPolicyVO { ID = id }));
+            Assert.False(new QueryFilterPolicyVO { ID = id }.Equals(deviceFilter));
         }
 
         [Fact]
