@@ -45,11 +45,15 @@ namespace BusinessObjects.Tests
             server.ChildrenVO.Add(new ServerVO());
             RecommendationVO recommendation = new RecommendationVO();
             recommendation.ReasonVOs.Add(new ReasonVO { ID = Guid.NewGuid() });
+            ScheduledReportsVO report = new ScheduledReportsVO();
+            report.EmailAddresses.Add("a@example.com");
 
             ScheduledTaskVO taskCopy = new ScheduledTaskVO(task);
             DeviceVO deviceCopy = new DeviceVO(device);
             ServerVO serverCopy = new ServerVO(server);
             RecommendationVO recommendationCopy = new RecommendationVO(recommendation);
+            ScheduledReportsVO reportCopy = new ScheduledReportsVO(report);
+            reportCopy.EmailAddresses.Add("b@example.com");
             task.RecommendationIDs.Clear();
             task.DevicesRemaining.Clear();
             device.ConnectionVOs.Clear();
@@ -59,6 +63,8 @@ namespace BusinessObjects.Tests
             Assert.Single(taskCopy.DevicesRemaining);
             Assert.Single(deviceCopy.ConnectionVOs);
             Assert.Single(serverCopy.ChildrenVO);
+            Assert.Equal(new[] { "a@example.com" }, report.EmailAddresses);
+            Assert.Equal(new[] { "a@example.com", "b@example.com" }, reportCopy.EmailAddresses);
             Assert.NotSame(recommendation.ReasonVOs, recommendationCopy.ReasonVOs);
             Assert.NotSame(recommendation.ReasonVOs[0], recommendationCopy.ReasonVOs[0]);
             Assert.Equal(recommendation.ReasonVOs[0].ID, recommendationCopy.ReasonVOs[0].ID);
@@ -85,6 +91,16 @@ namespace BusinessObjects.Tests
             Assert.Equal("baseline", metaDataKept.Name);
             Assert.Equal(7, connectionTaken.DBVersion);
             Assert.Equal(7, metaDataTaken.DBVersion);
+        }
+
+        [Fact]
+        public void PermissionSetCopiesKeepTheirState()
+        {
+            PermissionSetVO permissionSet = new PermissionSetVO { State = Common.State.PENDING_ADD };
+            PermissionsSetVO permissionsSet = new PermissionsSetVO { State = Common.State.Blank };
+
+            Assert.Equal(Common.State.PENDING_ADD, new PermissionSetVO(permissionSet).State);
+            Assert.Equal(Common.State.Blank, new PermissionsSetVO(permissionsSet).State);
         }
 
         [Fact]

@@ -17,6 +17,7 @@ namespace BusinessObjects
         {
             this.id = o.ID;
             this.dbVersion = o.DBVersion;
+            this.state = o.State;
 
             this.permissionVOs.Clear();
             foreach (PermissionVO c in o.PermissionVOs)

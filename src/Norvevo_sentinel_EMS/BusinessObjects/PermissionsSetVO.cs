@@ -16,6 +16,7 @@ namespace BusinessObjects
         {
             this.id = o.ID;
             this.dbVersion = o.DBVersion;
+            this.state = o.State;
 
             this.permissionVO.Clear();
             foreach (PermissionsVO c in o.PermissionVO)

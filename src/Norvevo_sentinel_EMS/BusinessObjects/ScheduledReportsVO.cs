@@ -30,7 +30,7 @@ namespace BusinessObjects
             this.isPDF = o.IsPDF;
             this.isCSV = o.IsCSV;
 
-            this.emailAddresses = o.EmailAddresses;
+            this.emailAddresses = new List<string>(o.EmailAddresses);
             this.fileLocation = o.FileLocation;
             this.overWriteFileName = o.OverWriteFileName;
 
