@@ -26,7 +26,7 @@ namespace BusinessObjects
         /// <summary>
         /// To be used to copy all the data members of the ConnectionVO. The copyVersionFlag is passed as true or false based upon if need to copy
         /// the VO's dbversion or not. This method has been introduced because we need to reuse the same connection VO in ConnectionDO's update method multiple times.
-        /// For instance if we were updating the object by adding an assessmentvo or a recommendation for the first time then its F-3 with the same VO's dbversion and
+        /// For instance if we were updating the object by adding an assessmentvo or a recommendation for the first time then its fine with the same VO's dbversion and
         /// for any subsequent update every thing stays same except dbversion that differs because of the earlier update. By setting copyVersionFlag to false we can resuse this
         /// connectionVO object multiple times without worrying about the version of the DB. However, make sure all the data members are still populated.
         /// </summary>
