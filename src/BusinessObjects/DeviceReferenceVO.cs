@@ -25,7 +25,7 @@ namespace BusinessObjects
 			id = o.ID;
 			dbVersion = o.DBVersion;
 			deviceDBRef = o.DeviceDBRef;
-			connectionRefVO = o.ConnectionRefVO;
+			connectionRefVO = new ConnectionReferenceVO(o.ConnectionRefVO);
 		}
 		
 		public override int GetHashCode()
